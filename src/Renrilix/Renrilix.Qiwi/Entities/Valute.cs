@@ -1,0 +1,7 @@
+namespace Renrilix.Qiwi.Entities
+{
+    public enum Valute
+    {
+        RUB
+    }
+}
