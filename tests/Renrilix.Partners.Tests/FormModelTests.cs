@@ -31,6 +31,13 @@ namespace Renrilix.Partners.Tests
         }
 
         [Fact]
+        public void CompleteAndUnblockModels_AcceptAmountInKopecks()
+        {
+            Assert.Empty(Errors(new RequestOrderCompletePaymentModel { UserName = "api", Password = "secret", OrderId = "84d0c0e8", Amount = 1000, Currency = "643" }));
+            Assert.Empty(Errors(new RequestUnblockPaymentModel { UserName = "api", Password = "secret", OrderId = "84d0c0e8", Amount = 1000 }));
+        }
+
+        [Fact]
         public void YaPaymentRequest_ReportsShopIdAndCustomerNumberLength()
         {
             var request = new YaPaymentRequest { ShopId = 0, scid = 1, Sum = 100, customerNumber = new string('7', 65) };

@@ -24,7 +24,7 @@ namespace Renrilix.Partners.SberbankPayment.OrderModels
         /// </summary>
         [Display(Name = "Сумма платежа(в копейках)")]
         [Required(ErrorMessage = "{0}-обязательное поле")]
-        [Range(0, 30)]
+        [Range(0, 1e19)]
         public long? Amount { get; set; }
 
         /// <summary>
