@@ -37,6 +37,6 @@ namespace Renrilix.Partners.YandexMoney
         /// <summary>
         /// Причина возврата
         /// </summary>
-        public String Сause { get; set; }
+        public String Cause { get; set; }
     }
 }
