@@ -45,9 +45,9 @@ namespace Renrilix.Partners.Tests
         {
             foreach (PaymentType type in Enum.GetValues(typeof(PaymentType)))
             {
-                Assert.True(PaymentTypesStore.d.ContainsKey(type.ToString()), type.ToString());
+                Assert.True(PaymentTypesStore.names.ContainsKey(type.ToString()), type.ToString());
             }
-            Assert.Equal("С банковской карты", PaymentTypesStore.d[PaymentType.AC.ToString()]);
+            Assert.Equal("С банковской карты", PaymentTypesStore.names[PaymentType.AC.ToString()]);
         }
     }
 }

@@ -4,7 +4,7 @@ namespace Renrilix.Partners.YandexMoney
 {
     public static class PaymentTypesStore
     {
-        public static readonly Dictionary<string, string> d = new Dictionary<string, string>
+        public static readonly Dictionary<string, string> names = new Dictionary<string, string>
         {
             {PaymentType.PC.ToString(), "Со счета в Яндекс.Деньгах"},
             {PaymentType.AC.ToString(), "С банковской карты"},
