@@ -110,18 +110,14 @@ namespace Renrilix.Partners.YandexMoney
 
         public bool CheckMDHash()
         {
-            var myString = "";
-
-            myString += orderIsPaid + ";" + orderSumAmount.ToString(_provider) + ";" + orderSumCurrencyPaycash + ";" + orderSumBankPaycash + ";" + shopId + ";" + invoiceId + ";" + customerNumber + ";" + "SHOP_PASSWORD";
+            var myString = orderIsPaid + ";" + orderSumAmount.ToString(_provider) + ";" + orderSumCurrencyPaycash + ";" + orderSumBankPaycash + ";" + shopId + ";" + invoiceId + ";" + customerNumber + ";" + "SHOP_PASSWORD";
 
             return verifyMd5Hash(myString, md5.ToUpper());
         }
 
         public bool ActionCheckMDHash(string action)
         {
-            var myString = "";
-
-            myString += action + ";" + orderSumAmount.ToString(_provider) + ";" + orderSumCurrencyPaycash + ";" + orderSumBankPaycash + ";" + shopId + ";" + invoiceId + ";" + customerNumber + ";" + "SHOP_PASSWORD";
+            var myString = action + ";" + orderSumAmount.ToString(_provider) + ";" + orderSumCurrencyPaycash + ";" + orderSumBankPaycash + ";" + shopId + ";" + invoiceId + ";" + customerNumber + ";" + "SHOP_PASSWORD";
 
             return verifyMd5Hash(myString, md5.ToUpper());
         }
