@@ -1,4 +1,5 @@
 using System;
+using Renrilix.Partners.SberbankPayment;
 using Renrilix.Partners.SberbankPayment.Exceptions;
 using Renrilix.Partners.SberbankPayment.OrderModels;
 using Renrilix.Partners.SberbankPayment.Responses;
@@ -14,7 +15,7 @@ namespace Renrilix.Partners.Example
             Validate(new RegisterOrderRequest { UserName = "shop-api", Password = "secret", orderNumber = "1001", Amount = 150000 });
             Validate(new RegisterOrderRequest { UserName = "shop-api", Password = "", orderNumber = "1002", Amount = 150000 });
 
-            Console.WriteLine(new OrderStateResponseModel(new OrderStateResponse { OrderStatus = 2 }).Status);
+            Console.WriteLine(new OrderStateResponseModel(new OrderStateResponse { OrderStatus = OrderStatuses.succes }).Status);
 
             var webPay = new WebPayOrderStateModel { PaymentType = WebPayPaymentType.Authorized };
             Console.WriteLine(webPay.Success);
